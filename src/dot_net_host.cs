@@ -43,10 +43,8 @@ class dot_net_host {
             return ret;
         }
         System.Text.StringBuilder sb = new StringBuilder(1024);
-        // When the file exists but has no app_name key under global, the lowercase default comes
-        // back, unlike the uppercase name returned for a missing file. Values longer than 1023
-        // characters are cut short.
-        dot_net_host.GetPrivateProfileString("global", "app_name", "tomato_player", sb, 1024, path);
+        // Values longer than 1023 characters are cut short.
+        dot_net_host.GetPrivateProfileString("global", "app_name", ret, sb, 1024, path);
         return sb.ToString();
     }
 
