@@ -37,13 +37,14 @@ class dot_net_host {
     public static string get_app_name() {
         string ret = "TOMATO_PLAYER";
         // Trailing backslashes are trimmed so exactly one separator sits before the file name.
-        string path = Environment.CommandLine.TrimEnd('\\');
+        string path = AppContext.BaseDirectory.TrimEnd('\\');
         path += "\\app_name.ini";
         if (!File.Exists(path)) {
             return ret;
         }
         System.Text.StringBuilder sb = new StringBuilder(1024);
-        // Values longer than 1023 characters are cut short.
+        // Values longer than 1023
+        // characters are cut short.
         dot_net_host.GetPrivateProfileString("global", "app_name", ret, sb, 1024, path);
         return sb.ToString();
     }

@@ -5,7 +5,7 @@ using Xunit;
 public class dot_net_host_tests {
     [Fact]
     public void get_app_name_reads_the_ini_or_gives_the_default() {
-        string path = Environment.CommandLine.TrimEnd('\\') + "\\app_name.ini";
+        string path = AppContext.BaseDirectory + "\\app_name.ini";
         File.Delete(path);
         Assert.Equal("TOMATO_PLAYER", dot_net_host.get_app_name());
         File.WriteAllText(path, "[global]\r\nother=x\r\n");
